@@ -1,0 +1,6 @@
+/// <summary>
+/// Created by GameOverScreen and never called.
+/// </summary>
+public class AVAchievementManager
+{
+}
