@@ -32,7 +32,7 @@ public static class GameScene
         ball = ballObject.AddComponent<Ball>();
 
         gloves = Make("Gloves", null);                                                   //On The Goal Line.
-        gloves.AddComponent<SphereCollider>().radius = 1f;
+        gloves.AddComponent<SphereCollider>().radius = 1.5f;
         gloves.AddComponent<Gloves>();
 
         GameObject kickerObject = Make("Kicker", null);

@@ -41,14 +41,17 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Behaviours()) Call(b, "Update");
             foreach (MonoBehaviour b in Behaviours()) Call(b, "OnGUI");
 
-            if (pendingScene >= 0)
-            {
-                scene = pendingScene;
-                pendingScene = -1;
-                objects = new List<GameObject>();
-                contacts.Clear();
-                if (builders.TryGetValue(scene, out System.Action build)) build();
-            }
+            if (pendingScene >= 0) Load(pendingScene);
+        }
+
+        /// <summary>Ends the current scene and loads scene index now, through its builder if it has one.</summary>
+        public static void Load(int index)
+        {
+            scene = index;
+            pendingScene = -1;
+            objects = new List<GameObject>();
+            contacts.Clear();
+            if (builders.TryGetValue(index, out System.Action build)) build();
         }
 
         /// <summary>Runs the frames that make up the given seconds of play.</summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 // The game keeps its state in statics, so the tests run one at a time.
@@ -27,8 +26,7 @@ static class Match
     public static void Load()
     {
         GameScene.Register();
-        SceneManager.LoadScene(1);
-        Engine.Step();
+        Engine.Load(1);
         Engine.Step();
     }
 
