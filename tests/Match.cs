@@ -34,4 +34,34 @@ static class Match
     {
         GameScene.gloves.transform.position = new Vector3(x, y, 0f);
     }
+
+    /// <summary>The kick comes at once; the ball then flies from (x, y, z) straight at the goal, with no curl.</summary>
+    public static void Shot(float x, float y, float z)
+    {
+        Ball.timeToKick = 0f;
+        for (int n = 0; n < 5 && Ball.rb.velocity.z == 0f; n++) Engine.Step();
+        Assert.NotEqual(0f, Ball.rb.velocity.z);
+        Ball.ballCurl = 0f;
+        Ball.rb.transform.position = new Vector3(x, y, z);
+        Ball.rb.velocity = new Vector3(0f, 0f, -20f);
+    }
+
+    /// <summary>Ten shots on target end the match.</summary>
+    public static void End()
+    {
+        Ball.ballsOnTarget = 10;
+        Engine.Step();
+    }
+
+    /// <summary>Taps a button on the screen, then a frame passes.</summary>
+    public static void Tap(string name)
+    {
+        Assert.True(Engine.Tap(name), name + " is not on the screen");
+        Engine.Step();
+    }
+
+    public static void Online()
+    {
+        Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+    }
 }
