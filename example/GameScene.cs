@@ -16,7 +16,7 @@ public static class GameScene
     public static Text score, level, gameOverText;
     public static GameObject[] lifeIcons;
     public static Image bonusBoard, reviveTimer;
-    public static GameObject gameOverScreen, houseAd, reviveCanvas, loadingCanvas, pauseButton;
+    public static GameObject gameScreen, gameOverScreen, houseAd, reviveCanvas, loadingCanvas, pauseButton;
 
     public static void Register()
     {
@@ -46,7 +46,7 @@ public static class GameScene
         missedAnimation = Make("MissedAnimation", null);
         savedAnimation = Make("SavedAnimation", null);
 
-        GameObject gameScreen = Make("GameScreen", null);
+        gameScreen = Make("GameScreen", null);
         score = Make("Score", gameScreen).AddComponent<Text>();
         score.gameObject.AddComponent<DisplayScore>();
         level = Make("Level", gameScreen).AddComponent<Text>();

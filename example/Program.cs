@@ -85,7 +85,7 @@ public static class Program
         }
         int icons = 0;
         foreach (GameObject icon in GameScene.lifeIcons) if (icon.activeSelf) icons++;
-        Console.WriteLine("[" + GameScene.score.text + " | " + GameScene.level.text + " | lives: " + icons
+        Console.WriteLine("[" + (GameScene.gameScreen.activeSelf ? "" : "HUD hidden: ") + GameScene.score.text + " | " + GameScene.level.text + " | lives: " + icons
             + " | bonus: " + (GameScene.bonusBoard.sprite == null ? "-" : GameScene.bonusBoard.sprite.name)
             + " | kicker: " + GameScene.kicker.state + " | FPS: " + GUI.lastText + "]");
         string open = "";
