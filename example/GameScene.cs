@@ -18,9 +18,18 @@ public static class GameScene
     public static Image bonusBoard, reviveTimer;
     public static GameObject gameScreen, gameOverScreen, houseAd, reviveCanvas, loadingCanvas, pauseButton;
 
-    public static void Register()
+    /// <summary>Loads the match scene, as the menu's play button does, and its first frame runs.</summary>
+    public static void Play()
     {
         Engine.RegisterScene(1, Build);
+        Engine.Load(1);
+        Engine.Step();
+    }
+
+    /// <summary>The player's gloves move to x, y on the goal line.</summary>
+    public static void MoveGloves(float x, float y)
+    {
+        gloves.transform.position = new Vector3(x, y, 0f);
     }
 
     static void Build()

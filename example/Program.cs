@@ -18,8 +18,7 @@ public static class Program
 
     public static void Main()
     {
-        GameScene.Register();
-        Play();
+        GameScene.Play();
         PrintScreen();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -40,7 +39,7 @@ public static class Program
         {
             case "gloves":
                 if (words.Length != 3 || !Number(words[1], out x) || !Number(words[2], out y)) return false;
-                GameScene.gloves.transform.position = new Vector3(x, y, 0f);
+                GameScene.MoveGloves(x, y);
                 return true;
             case "wait":
                 if (words.Length != 2 || !Number(words[1], out x) || x < 0f) return false;
@@ -58,7 +57,7 @@ public static class Program
                 return true;
             case "play":
                 if (words.Length != 1) return false;
-                Play();
+                GameScene.Play();
                 return true;
         }
         return false;
@@ -67,13 +66,6 @@ public static class Program
     static bool Number(string word, out float value)
     {
         return float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
-    }
-
-    /// <summary>Loads the match scene, and its first frame runs.</summary>
-    static void Play()
-    {
-        Engine.Load(1);
-        Engine.Step();
     }
 
     static void PrintScreen()

@@ -25,7 +25,8 @@ namespace UnityEngine
         /// </summary>
         public static void Step()
         {
-            foreach (MonoBehaviour b in Behaviours())
+            List<MonoBehaviour> behaviours = Behaviours();
+            foreach (MonoBehaviour b in behaviours)
             {
                 if (!b.started && b.gameObject.activeInHierarchy)
                 {
@@ -35,11 +36,11 @@ namespace UnityEngine
             }
             if (Time.timeScale > 0f)
             {
-                foreach (MonoBehaviour b in Behaviours()) Call(b, "FixedUpdate");
+                foreach (MonoBehaviour b in behaviours) Call(b, "FixedUpdate");
                 PhysicsStep();
             }
-            foreach (MonoBehaviour b in Behaviours()) Call(b, "Update");
-            foreach (MonoBehaviour b in Behaviours()) Call(b, "OnGUI");
+            foreach (MonoBehaviour b in behaviours) Call(b, "Update");
+            foreach (MonoBehaviour b in behaviours) Call(b, "OnGUI");
 
             if (pendingScene >= 0) Load(pendingScene);
         }

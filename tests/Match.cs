@@ -19,20 +19,7 @@ static class Match
         AchievementController.idJuggler = false;
         AchievementController.idCleanSheet = false;
         Application.internetReachability = NetworkReachability.NotReachable;
-        Load();
-    }
-
-    /// <summary>Loads the match scene again, as the menu's play button does.</summary>
-    public static void Load()
-    {
-        GameScene.Register();
-        Engine.Load(1);
-        Engine.Step();
-    }
-
-    public static void Gloves(float x, float y)
-    {
-        GameScene.gloves.transform.position = new Vector3(x, y, 0f);
+        GameScene.Play();
     }
 
     /// <summary>The kick comes at once; the ball then flies from (x, y, z) straight at the goal, with no curl.</summary>

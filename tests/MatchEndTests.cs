@@ -24,7 +24,7 @@ public class MatchEndTests
     public void ReviveGivesALifeBackAndTheOfferRunsOutIntoGameOver()
     {
         Match.NewGame();
-        Match.Gloves(20f, 0f);
+        GameScene.MoveGloves(20f, 0f);
         Ball.lives = 1;
         Match.Shot(0f, 0f, 3f);
         Engine.Run(1.5f);
@@ -88,11 +88,11 @@ public class MatchEndTests
 
         Match.Online();
         int shown = PluginInterface.AdmobInstance.interstitialsShown;
-        Match.Load();
+        GameScene.Play();
         Match.End();
         Match.Tap("Continue");
         Assert.Equal(shown + 1, PluginInterface.AdmobInstance.interstitialsShown);
-        Match.Load();
+        GameScene.Play();
         Match.End();
         Match.Tap("Continue");                                                          // the third Continue
         Assert.Equal(shown + 1, PluginInterface.AdmobInstance.interstitialsShown);
@@ -150,7 +150,7 @@ public class MatchEndTests
         Gloves.currentScore = 100;
         Ball.lives = 3;
         Match.End();
-        Match.Load();
+        GameScene.Play();
         Assert.Equal(2, Ball.level);
         Assert.Equal(0, Ball.ballsOnTarget);
         Assert.False(GameScene.gameOverScreen.activeSelf);
@@ -160,7 +160,7 @@ public class MatchEndTests
         Assert.Equal(10, Ball.ballsOnTargetTotal);
 
         Ball.newGame = true;
-        Match.Load();
+        GameScene.Play();
         Assert.Equal(1, Ball.level);
         Assert.Equal(0, Gloves.currentScore);
         Assert.Equal(5, Ball.lives);

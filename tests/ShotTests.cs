@@ -7,7 +7,7 @@ public class ShotTests
     public void GoalCostsALifeClearsTheBonusAndResetsTheBall()
     {
         Match.NewGame();
-        Match.Gloves(20f, 0f);
+        GameScene.MoveGloves(20f, 0f);
         Gloves.saveBonus = 3;
         Engine.Run(6.5f);                                                               // the first kick goes in
 
@@ -54,14 +54,14 @@ public class ShotTests
     public void PostsBarAndAGloveTouchDecideGoalOrMiss()
     {
         Match.NewGame();
-        Match.Gloves(20f, 0f);
+        GameScene.MoveGloves(20f, 0f);
         Assert.True(Goal(-4.7f, 0f));
         Assert.False(Goal(-5.3f, 0f));
         Assert.True(Goal(4.7f, 0f));
         Assert.False(Goal(5.3f, 0f));
         Assert.True(Goal(0f, 2.7f));
         Assert.False(Goal(0f, 3.3f));
-        Match.Gloves(7f, 1.8f);
+        GameScene.MoveGloves(7f, 1.8f);
         Assert.True(Goal(7f, 0f));                                                      // wide, but touched on the way
     }
 
@@ -98,7 +98,7 @@ public class ShotTests
     /// <summary>A shot the gloves touch; the ball then stops at (x, 0, z).</summary>
     static void Touch(float x, float z)
     {
-        Match.Gloves(0f, 0f);
+        GameScene.MoveGloves(0f, 0f);
         Match.Shot(0f, 0f, 3f);
         for (int n = 0; n < 10 && !Ball.ballTouchedByGloves; n++) Engine.Step();
         Assert.True(Ball.ballTouchedByGloves);
