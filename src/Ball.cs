@@ -368,7 +368,8 @@ public class Ball : MonoBehaviour
         }
 
         // z below -1 is past the goal line. Without a glove touch, a ball wider than x ±5 or
-        // higher than y 3 is a miss worth 20 points; anything else is a goal.
+        // higher than y 3 is a miss worth 20 points; anything else is a goal. A touched ball out
+        // there was already saved by PostCollisionWithGloves, and one the delay saved stays saved.
         if (ballPositionZ < -1f && !Ball.ballTouchedByGloves && !ballReset)
         {                      //If Ball Goes Through Goal Post...
             if (ballPositionX < -5f || ballPositionX > 5f || ballPositionY > 3f)
@@ -389,7 +390,7 @@ public class Ball : MonoBehaviour
                 timeForBallToEnterGoal = 2f;
             }
         }
-        else if (ballPositionZ < -1f && ballTouchedByGloves == true && !ballReset) //goal the ball touches gloves
+        else if (ballPositionZ < -1f && ballTouchedByGloves == true && !ballReset && CryOnce == false) //goal the ball touches gloves
         {
             GoalConceded();
             timeForBallToEnterGoal = 2f;
@@ -507,14 +508,18 @@ public class Ball : MonoBehaviour
 
     void PostCollisionWithGloves()
     {                                                    //If Ball Contacts Gloves...
-        // A touched ball counts as saved once it is pushed back past z 7 or wide of x ±8.
-        if (ballPositionZ > 7 || ballPositionX > 8 || ballPositionX < -8)
+        // A touched ball counts as saved once it is pushed back past z 7, wide of x ±8, or past the
+        // line wide of the posts or over the bar. A save the delay already counted is not counted again.
+        if (ballPositionZ > 7 || ballPositionX > 8 || ballPositionX < -8 || (ballPositionZ < -1f && (ballPositionX < -5f || ballPositionX > 5f || ballPositionY > 3f)))
         {                           //If Ball Goes Through Gloves...
-            ballsSaved += 1;                                                                //Balls Saved + 1.
-            ballsOnTarget++;
-            Debug.Log(ballsOnTarget);
-            savedAnimation.SetActive(true);
-            playercontroller.PlayerCry();
+            if (CryOnce == false)
+            {
+                ballsSaved += 1;                                                            //Balls Saved + 1.
+                ballsOnTarget++;
+                Debug.Log(ballsOnTarget);
+                savedAnimation.SetActive(true);
+                playercontroller.PlayerCry();
+            }
             BallReset();
         }
     } //void PostCollisionWithGloves()

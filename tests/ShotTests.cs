@@ -61,8 +61,11 @@ public class ShotTests
         Assert.False(Goal(5.3f, 0f));
         Assert.True(Goal(0f, 2.7f));
         Assert.False(Goal(0f, 3.3f));
+        GameScene.MoveGloves(3f, 1.8f);
+        Assert.True(Goal(3f, 0f));                                                      // touched on the way in
         GameScene.MoveGloves(7f, 1.8f);
-        Assert.True(Goal(7f, 0f));                                                      // wide, but touched on the way
+        Assert.False(Goal(7f, 0f));                                                     // tipped wide of the post: a save
+        Assert.Equal(1, Ball.ballsSaved);
     }
 
     /// <summary>True when a shot from (x, y) costs a life.</summary>
@@ -83,8 +86,14 @@ public class ShotTests
         Assert.Equal(0, Ball.ballsSaved);
         Engine.Run(0.6f);
         Assert.Equal(1, Ball.ballsSaved);                                               // 2 s in front of the line
+        Ball.rb.transform.position = new Vector3(0f, 0f, -1.5f);                        // then it goes in: no goal
+        Engine.Run(0.1f);
+        Ball.rb.transform.position = new Vector3(0f, 0f, 7.5f);                         // or back past z 7: no second save
+        Engine.Run(0.1f);
+        Assert.Equal(5, Ball.lives);
+        Assert.Equal(1, Ball.ballsSaved);
+        Assert.Equal(1, Ball.ballsOnTarget);
 
-        Engine.Run(1f);
         foreach (float x in new[] { 8.5f, -8.5f })
         {
             Touch(x, 3f);
