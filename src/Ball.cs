@@ -39,7 +39,7 @@ public class Ball : MonoBehaviour
     /// While this is false, FixedUpdate zeroes velocity and spin every step, which pins the ball on
     /// the spot between shots.
     /// </summary>
-    public static bool ballInFlight2 = true; 
+    public static bool ballReleased = true; 
     public static bool ballReset;                                                       //If ball can be reset.
     public static bool ballTouchedByGloves;                                             //If ball has come into contact with Gloves.
     public static bool newGame = true;                                                        //If new game.
@@ -65,7 +65,7 @@ public class Ball : MonoBehaviour
     public static int ballsSaved = 0;                                                         //Balls Saved.
     public static int ballsOnTarget = 0;
     public int ballsStruck = 0;                                                         //Balls Struck.
-    int ikick = 0;                                                                      //Balls Kicked.
+    int kickAnimationsStarted = 0;                                                      //Kicking Animations Started This Shot.
     public static int ballsSavedTotal = 0;                                                   //Saved Balls Total.
     public static int ballsOnTargetTotal = 0;
             
@@ -222,7 +222,7 @@ public class Ball : MonoBehaviour
         // so the next kick comes 5 s after each reset.
         if (timeToKick < 0 && ballReset)
         {                                                   //If Time To Kick Has Passed And Ball Is Reset...
-            ikick = 0;
+            kickAnimationsStarted = 0;
             BallKicked();                                                                   //Kick Ball.
             CryOnce = false;
             
@@ -233,17 +233,18 @@ public class Ball : MonoBehaviour
         else
         {
             // Starts the kicker's animation once, about 1.2 to 1.3 s before the kick. The window
-            // spans several fixed steps, so ikick stops it repeating; the kick clears ikick again.
-            if (timeToKick < 1.3f && timeToKick > 1.2 && ikick == 0)
+            // spans several fixed steps, so kickAnimationsStarted stops it repeating; the kick
+            // clears it again.
+            if (timeToKick < 1.3f && timeToKick > 1.2 && kickAnimationsStarted == 0)
             {
-                ikick++;
+                kickAnimationsStarted++;
                 screenSmashCanvas.SetActive(false);
                 playercontroller.PlayerKicking();
             }
             timeToKick -= Time.deltaTime;                                                   //Take Off Timer.
         }
 
-        if (ballInFlight2 == false)
+        if (ballReleased == false)
         {
             rb.velocity = new Vector3(0.0f, 0.0f, 0.0f);
             rb.angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);
@@ -451,7 +452,7 @@ public class Ball : MonoBehaviour
             ballReset = false;                                                              //Not Reset.
             ballsStruck += 1;                                                               //Balls Kicked + 1.
             kickPower = Random.Range(kickPowerMin, kickPowerMax);                           //Kick Power Will Be Random Between Centain Min/Max.
-            float kickPower2 = Random.Range(-0.05f, 0.2f);                                  //Kick Power In Up/Down Axis Will Be Random. 
+            float kickLift = Random.Range(-0.05f, 0.2f);                                    //Kick Power In Up/Down Axis Will Be Random. 
             ballIsSpinning = true;                                                          //Ball IS Spinning.
             rb.freezeRotation = false;                                                      //Ball RigidBody Freeze Will Be Defrozen.
 
@@ -474,9 +475,9 @@ public class Ball : MonoBehaviour
 
             // Impulse is (startAngle, lift, -1) times power. At level 3, with power 28, angle -0.2
             // and lift 0.1, that is about (-5.6, 2.8, -28).
-            rb.AddForce(new Vector3(startAngle, kickPower2, -1f) * kickPower, ForceMode.Impulse);     //Kick The Ball.
+            rb.AddForce(new Vector3(startAngle, kickLift, -1f) * kickPower, ForceMode.Impulse);       //Kick The Ball.
             ballInFlight = true;                                                            //Ball Is In Flight.
-            ballInFlight2 = true;
+            ballReleased = true;
         } //if (ballReset == true && ballTouchedByGloves == false)
         else
         {
@@ -498,7 +499,7 @@ public class Ball : MonoBehaviour
         timeUntilBallReset = 1.5f;                                                          //New Ball Reset Timer Starts.
         rb.velocity = new Vector3(0.0f, 0.0f, 0.0f);                                        //Ball Speed Back To 0.
         ballInFlight = false;                                                               //Ball Not In Flight.
-        ballInFlight2 = false;
+        ballReleased = false;
         ballIsSpinning = false;                                                             //Ball Not Spinning.
         rb.angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);                                 //Ball Rotation Back To 0.
         postCollisionResetTime = 3f;                                                        //Post Collison Reset/NoCollide Timer Starts.
