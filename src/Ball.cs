@@ -170,7 +170,7 @@ public class Ball : MonoBehaviour
             ReviveScript.reviveCanvas.SetActive(false);
             LoadingCanvas.SetActive(false);
             timeForBallToEnterGoal = 2f;
-            ReviveScript.i = 0;
+            ReviveScript.revivesGiven = 0;
             
             
         }
@@ -619,7 +619,7 @@ public class Ball : MonoBehaviour
                 reviveOnce = true;
             }
         }
-        else if (ReviveScript.i >= 2)
+        else if (ReviveScript.revivesGiven >= 2)
         {
             ReviveScript.reviveCanvas.SetActive(false);
             ReviveScript.timeUntilClose = 5;

@@ -21,7 +21,7 @@ public class GameOverScreen : MonoBehaviour {
     /// <summary>
     /// Steps 0, 1, 2 across Continue presses and, being static, persists across scene loads.
     /// </summary>
-    public static int i = 0;
+    public static int adCycle = 0;
 
     private AVAchievementManager achievementManager;
 
@@ -64,11 +64,12 @@ public class GameOverScreen : MonoBehaviour {
         // Allows one ad per showing; HideGameOverScreen clears it.
         if (shownAd == false)
         {
-            Debug.Log("Ad cycle " + i);
+            Debug.Log("Ad cycle " + adCycle);
 
-            // With i at 0 or 1, a network interstitial plays when online, or a house ad plays
-            // offline, and i advances. At 2 a house ad always plays and i returns to 0.
-            if (i <= 1)
+            // With adCycle at 0 or 1, a network interstitial plays when online, or a house ad
+            // plays offline, and adCycle advances. At 2 a house ad always plays and adCycle returns
+            // to 0.
+            if (adCycle <= 1)
             {
                 if (Application.internetReachability != NetworkReachability.NotReachable)
                 {
@@ -79,7 +80,7 @@ public class GameOverScreen : MonoBehaviour {
                     // Marked closed at once, because Ball.GameOver waits on this flag and the
                     // network ad path has no close button to set it.
                     CloseHouseAd.buttonClosed = true;
-                    i++;
+                    adCycle++;
                 }
                 else
                 {
@@ -90,10 +91,10 @@ public class GameOverScreen : MonoBehaviour {
                     houseAdPanel.SetActive(true);
                     houseAdInterstitial.SetActive(true);
                     continuePressed = true;
-                    i++;
+                    adCycle++;
                 }
             }
-            else if (i == 2)
+            else if (adCycle == 2)
             {
                 Debug.Log("HOUSE AD SHOWING");
                 CloseHouseAd.buttonClosed = false;
@@ -101,7 +102,7 @@ public class GameOverScreen : MonoBehaviour {
                 houseAdInterstitial.SetActive(true);
                 continuePressed = true;
                 
-                i = 0;
+                adCycle = 0;
             }
 
             shownAd = true;

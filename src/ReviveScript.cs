@@ -10,7 +10,7 @@ public class ReviveScript : MonoBehaviour
 {
     public static GameObject reviveCanvas;                                              //Revive Canvas, For Ball.
     public static Image timer;                                                          //Timer Image, For Ball.
-    public static int i = 0;                                                            //Revives Given This Match.
+    public static int revivesGiven = 0;                                                 //Revives Given This Match.
     public static bool reviveClosed;                                                    //If Offer Ran Out.
     public static float timeUntilClose = 5f;                                            //Seconds Left On The Offer.
     public Image timerImage;
@@ -39,7 +39,7 @@ public class ReviveScript : MonoBehaviour
     void TaskOnClick()
     {
         Ball.lives++;                                                                   //One Life Back.
-        i++;
+        revivesGiven++;
         reviveCanvas.SetActive(false);
     }
 }

@@ -13,7 +13,7 @@ static class Match
     public static void NewGame()
     {
         Ball.newGame = true;
-        GameOverScreen.i = 0;
+        GameOverScreen.adCycle = 0;
         CloseHouseAd.buttonClosed = false;
         ReviveScript.reviveClosed = false;
         AchievementController.idJuggler = false;

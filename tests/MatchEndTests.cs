@@ -83,7 +83,7 @@ public class MatchEndTests
         Match.Tap("Continue");
         Assert.True(GameScene.houseAd.activeSelf);
         Match.Tap("Continue");                                                          // still showing: no second ad
-        Assert.Equal(1, GameOverScreen.i);
+        Assert.Equal(1, GameOverScreen.adCycle);
         Match.Tap("CloseAd");
 
         Match.Online();
