@@ -116,11 +116,8 @@ public class Ball : MonoBehaviour
         ballReset = true;                                                                   //Ball is Reset.
         GenerateNewCurve();                                                                 //Start With New Curve.
         // GameObject.Find only returns active objects, so ScreenSmash must start active or
-        // SetActive below throws. These locals hide the screenSmash field, which GoalConceded
-        // takes from the inspector.
-        GameObject ballSmash = GameObject.Find("ScreenSmash/RawImage");                     //Access ScreenSmash RawImage.
-        GameObject screenSmash = GameObject.Find("ScreenSmash");                            //Access ScreenSmash Parent Object.
-        screenSmash.SetActive(false);                                                       //Begin with ScreenSmash Parent Object Not Active.
+        // SetActive below throws.
+        GameObject.Find("ScreenSmash").SetActive(false);                                    //Begin with ScreenSmash Parent Object Not Active.
         goalAnimation.SetActive(false);
         missedAnimation.SetActive(false);
         savedAnimation.SetActive(false);
@@ -371,7 +368,7 @@ public class Ball : MonoBehaviour
         // z below -1 is past the goal line. Without a glove touch, a ball wider than x ±5 or
         // higher than y 3 is a miss worth 20 points; anything else is a goal. A touched ball out
         // there was already saved by PostCollisionWithGloves, and one the delay saved stays saved.
-        if (ballPositionZ < -1f && !Ball.ballTouchedByGloves && !ballReset)
+        if (ballPositionZ < -1f && !ballTouchedByGloves && !ballReset)
         {                      //If Ball Goes Through Goal Post...
             if (ballPositionX < -5f || ballPositionX > 5f || ballPositionY > 3f)
             {
@@ -461,12 +458,12 @@ public class Ball : MonoBehaviour
             // last value.
             if (ballCurl > 0)
             {                                                                  //If Curve Is Positive...
-                startAngle = Ball.negativeStartAngle;
+                startAngle = negativeStartAngle;
             }
             else
             if (ballCurl < 0)
             {                                                             //If Curve Is Negative...
-                startAngle = Ball.positiveStartAngle;
+                startAngle = positiveStartAngle;
             } //if (ballCurl < 0)
             if (SettingsVariables.sfxOn)
             {
@@ -537,16 +534,15 @@ public class Ball : MonoBehaviour
 
         if (oldBallCurl == ballCurl)
         {
-            int positiveNegativePattern;
-            positiveNegativePattern = UnityEngine.Random.Range(1, 3);
+            int positiveNegativePattern = Random.Range(1, 3);
             if (positiveNegativePattern == 1)
             {                                                        //If Random # Equals 1...
-                ballCurl = UnityEngine.Random.Range(posBallCurlMin / 10f, posBallCurlMax / 10f);    //Ball Curl On X-Axis over 0...
+                ballCurl = Random.Range(posBallCurlMin / 10f, posBallCurlMax / 10f);                //Ball Curl On X-Axis over 0...
                 oldBallCurl = ballCurl;                                                   //Set Old Ball Curl To New Ball Curl.
             }
             else if (positiveNegativePattern == 2)
             {                                                    //If Random # Equals 2...
-                ballCurl = UnityEngine.Random.Range(negBallCurlMin / 10f, negBallCurlMax / 10f);    // Else Ball Curl On X-Axis under 0...
+                ballCurl = Random.Range(negBallCurlMin / 10f, negBallCurlMax / 10f);                // Else Ball Curl On X-Axis under 0...
                 oldBallCurl = ballCurl;                                                   //Set Old Ball Curl To New Ball Curl.
             } //if (positiveNegativePattern == 2)
         } //if (oldBallCurl == ballCurl)

@@ -50,7 +50,7 @@ public class GameOverScreen : MonoBehaviour {
         if (Ball.lives > 0)
         {                                                        //If Player Still Alive, Then...
             // The /10 matches the 10-shots-on-target limit that ends a match up to level 7.
-            t_totalShotsSaved.text = "You saved " + (Ball.ballsSaved) + "/10 shots on target!";      //Show Saved / 10 Total Shots.
+            t_totalShotsSaved.text = "You saved " + Ball.ballsSaved + "/10 shots on target!";        //Show Saved / 10 Total Shots.
         }
         else if (Ball.lives <= 0)
         {
@@ -74,7 +74,7 @@ public class GameOverScreen : MonoBehaviour {
                 if (Application.internetReachability != NetworkReachability.NotReachable)
                 {
                     Debug.Log("ADMOB AD SHOWING");
-                    this.houseAdInterstitial.SetActive(false);
+                    houseAdInterstitial.SetActive(false);
                     PluginInterface.AdmobInstance.ShowIntersitial();
                     continuePressed = true;
                     // Marked closed at once, because Ball.GameOver waits on this flag and the
