@@ -243,8 +243,8 @@ public class Ball : MonoBehaviour
 
         if (ballReleased == false)
         {
-            rb.velocity = new Vector3(0.0f, 0.0f, 0.0f);
-            rb.angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);
+            rb.velocity = Vector3.zero;
+            rb.angularVelocity = Vector3.zero;
         }
 
         if (ballTouchedByGloves == true)
@@ -478,7 +478,7 @@ public class Ball : MonoBehaviour
         } //if (ballReset == true && ballTouchedByGloves == false)
         else
         {
-            rb.velocity = new Vector3(0.0f, 0.0f, 0.0f);
+            rb.velocity = Vector3.zero;
         } //else
     } // void BallKicked()
 
@@ -494,11 +494,11 @@ public class Ball : MonoBehaviour
         ballTouchedByGloves = false;                                                        //Ball Is Not Being Touched By Gloves.
         timeToKick = 5f;                                                                    //New Ball Kick Timer Starts.
         timeUntilBallReset = 1.5f;                                                          //New Ball Reset Timer Starts.
-        rb.velocity = new Vector3(0.0f, 0.0f, 0.0f);                                        //Ball Speed Back To 0.
+        rb.velocity = Vector3.zero;                                                         //Ball Speed Back To 0.
         ballInFlight = false;                                                               //Ball Not In Flight.
         ballReleased = false;
         ballIsSpinning = false;                                                             //Ball Not Spinning.
-        rb.angularVelocity = new Vector3(0.0f, 0.0f, 0.0f);                                 //Ball Rotation Back To 0.
+        rb.angularVelocity = Vector3.zero;                                                  //Ball Rotation Back To 0.
         postCollisionResetTime = 3f;                                                        //Post Collison Reset/NoCollide Timer Starts.
         Gloves.ballCollidesOnce = 0;                                                        //Ball And Gloves Reset To 0.
         ballOnTargetOnce = false;

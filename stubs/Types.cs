@@ -8,6 +8,8 @@ namespace UnityEngine
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
+        public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
+
         public float magnitude { get { return (float)System.Math.Sqrt(x * x + y * y + z * z); } }
 
         public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }

@@ -112,6 +112,6 @@ public class ShotTests
         for (int n = 0; n < 10 && !Ball.ballTouchedByGloves; n++) Engine.Step();
         Assert.True(Ball.ballTouchedByGloves);
         Ball.rb.transform.position = new Vector3(x, 0f, z);
-        Ball.rb.velocity = new Vector3(0f, 0f, 0f);
+        Ball.rb.velocity = Vector3.zero;
     }
 }
