@@ -370,7 +370,7 @@ public class Ball : MonoBehaviour
         // there was already saved by PostCollisionWithGloves, and one the delay saved stays saved.
         if (ballPositionZ < -1f && !ballTouchedByGloves && !ballReset)
         {                      //If Ball Goes Through Goal Post...
-            if (ballPositionX < -5f || ballPositionX > 5f || ballPositionY > 3f)
+            if (WideOrOverTheBar())
             {
                 Gloves.currentScore += 20;
                 missedAnimation.SetActive(true);
@@ -508,7 +508,7 @@ public class Ball : MonoBehaviour
     {                                                    //If Ball Contacts Gloves...
         // A touched ball counts as saved once it is pushed back past z 7, wide of x ±8, or past the
         // line wide of the posts or over the bar. A save the delay already counted is not counted again.
-        if (ballPositionZ > 7 || ballPositionX > 8 || ballPositionX < -8 || (ballPositionZ < -1f && (ballPositionX < -5f || ballPositionX > 5f || ballPositionY > 3f)))
+        if (ballPositionZ > 7 || ballPositionX > 8 || ballPositionX < -8 || (ballPositionZ < -1f && WideOrOverTheBar()))
         {                           //If Ball Goes Through Gloves...
             if (CryOnce == false)
             {
@@ -521,6 +521,14 @@ public class Ball : MonoBehaviour
             BallReset();
         }
     } //void PostCollisionWithGloves()
+
+    /// <summary>
+    /// The goal frame: a ball wider than x ±5 or higher than y 3 is outside the posts and the bar.
+    /// </summary>
+    bool WideOrOverTheBar()
+    {
+        return ballPositionX < -5f || ballPositionX > 5f || ballPositionY > 3f;
+    }
 
     /// <summary>
     /// Random.Range(1, 3) on ints gives 1 or 2, a coin flip for the sign. The value chosen is both
